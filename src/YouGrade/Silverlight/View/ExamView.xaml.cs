@@ -235,7 +235,7 @@ namespace YouGrade.Silverlight.View
         /// </summary>
         private void btnEnd_Click(object sender, RoutedEventArgs e)
         {
-            ExamTake examTake = examViewModel.CurrentExamTake;
+            YouGrade.Silverlight.Model.ExamTake examTake = examViewModel.CurrentExamTake;
             ExamTakeTO examTakeTO = new ExamTakeTO
             {
                 Id = examTake.Id,
@@ -250,7 +250,7 @@ namespace YouGrade.Silverlight.View
             examTakeTO.Answers = new List<AnswerTO>();
             // One AnswerTO per Answer, checked or not, so the service gets the state of every
             // alternative; an Answer whose Alternative is null throws NullReferenceException here.
-            foreach (Answer a in examViewModel.Answers)
+            foreach (YouGrade.Silverlight.Model.Answer a in examViewModel.Answers)
             {                             
                 examTakeTO.Answers.Add(
                     new AnswerTO 

@@ -1,4 +1,80 @@
 namespace YouGrade.Silverlight.YouGradeServiceRef {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    public partial class GetUserCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public GetUserCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public YouGrade.Silverlight.YouGradeServiceRef.User Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((YouGrade.Silverlight.YouGradeServiceRef.User)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    public partial class GetExamDefCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public GetExamDefCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public YouGrade.Silverlight.YouGradeServiceRef.ExamDef Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((YouGrade.Silverlight.YouGradeServiceRef.ExamDef)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    public partial class GetAlternativesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public GetAlternativesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public object Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((object)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    public partial class SaveExamTakeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public SaveExamTakeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public double Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((double)(this.results[0]));
+            }
+        }
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class YouGradeServiceClient : System.ServiceModel.ClientBase<YouGradeService>, YouGradeService {
@@ -38,19 +114,20 @@ namespace YouGrade.Silverlight.YouGradeServiceRef {
         
         private System.Threading.SendOrPostCallback onCloseCompletedDelegate;
 
-        public YouGradeServiceClient() {
+        public YouGradeServiceClient() : 
+                base(YouGradeServiceClient.GetBindingForEndpoint(null), YouGradeServiceClient.GetEndpointAddress(null)) {
         }
         
         public YouGradeServiceClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
+                base(YouGradeServiceClient.GetBindingForEndpoint(endpointConfigurationName), YouGradeServiceClient.GetEndpointAddress(endpointConfigurationName)) {
         }
         
         public YouGradeServiceClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
+                base(YouGradeServiceClient.GetBindingForEndpoint(endpointConfigurationName), new System.ServiceModel.EndpointAddress(remoteAddress)) {
         }
         
         public YouGradeServiceClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
+                base(YouGradeServiceClient.GetBindingForEndpoint(endpointConfigurationName), remoteAddress) {
         }
         
         public YouGradeServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
@@ -341,6 +418,29 @@ namespace YouGrade.Silverlight.YouGradeServiceRef {
             base.InvokeAsync(this.onBeginCloseDelegate, null, this.onEndCloseDelegate, this.onCloseCompletedDelegate, userState);
         }
 
+        /// <summary>
+        /// .NET's WCF client reads no configuration files: the endpoint comes from the
+        /// ServiceReferences.ClientConfig that ships in this assembly, the named one or, for a null
+        /// name, the only one.
+        /// </summary>
+        private static System.Xml.Linq.XElement GetEndpoint(string endpointConfigurationName) {
+            using (System.IO.Stream stream = typeof(YouGradeServiceClient).Assembly.GetManifestResourceStream("ServiceReferences.ClientConfig")) {
+                return System.Linq.Enumerable.Single(System.Xml.Linq.XDocument.Load(stream).Descendants("endpoint"), endpoint => ((endpointConfigurationName == null) || ((string)(endpoint.Attribute("name")) == endpointConfigurationName)));
+            }
+        }
+        
+        private static System.ServiceModel.Channels.Binding GetBindingForEndpoint(string endpointConfigurationName) {
+            System.Xml.Linq.XElement endpoint = YouGradeServiceClient.GetEndpoint(endpointConfigurationName);
+            if (((string)(endpoint.Attribute("binding")) == "basicHttpBinding")) {
+                return new System.ServiceModel.BasicHttpBinding();
+            }
+            throw new System.InvalidOperationException(string.Format("Binding \'{0}\' is not supported.", (string)(endpoint.Attribute("binding"))));
+        }
+        
+        private static System.ServiceModel.EndpointAddress GetEndpointAddress(string endpointConfigurationName) {
+            return new System.ServiceModel.EndpointAddress((string)(YouGradeServiceClient.GetEndpoint(endpointConfigurationName).Attribute("address")));
+        }
+        
         protected override YouGradeService CreateChannel() {
             return new YouGradeServiceClientChannel(this);
         }
