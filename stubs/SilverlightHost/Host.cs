@@ -24,12 +24,13 @@ namespace SilverlightHost
         /// </summary>
         public FrameworkElement View
         {
-            get { return this.Invoke<FrameworkElement>(this.CurrentView); }
+            get { return this.Invoke(() => ((FrameworkElement)this.app.RootVisual).LogicalChildren.FirstOrDefault()); }
         }
 
         public void Start()
         {
             this.dispatcherThread = new Thread(Deployment.Current.Dispatcher.Run);
+            this.dispatcherThread.IsBackground = true;
             this.dispatcherThread.Start();
             this.Invoke(() =>
             {
@@ -143,8 +144,8 @@ namespace SilverlightHost
             return this.Invoke(() =>
             {
                 StringBuilder screen = new StringBuilder();
-                screen.AppendLine(this.CurrentView().GetType().Name);
-                Describe(this.CurrentView(), screen);
+                screen.AppendLine(this.View.GetType().Name);
+                Describe(this.View, screen);
                 return screen.ToString();
             });
         }
@@ -166,10 +167,13 @@ namespace SilverlightHost
         }
 
         /// <summary>
-        /// Runs the function on the dispatcher, behind the work already queued, and waits for it.
+        /// Runs the function on the dispatcher, behind the work already queued, and waits for it;
+        /// on the dispatcher itself, at once.
         /// </summary>
         public T Invoke<T>(Func<T> function)
         {
+            if (Thread.CurrentThread == this.dispatcherThread)
+                return function();
             T result = default(T);
             using (ManualResetEventSlim done = new ManualResetEventSlim())
             {
@@ -198,14 +202,9 @@ namespace SilverlightHost
             });
         }
 
-        private FrameworkElement CurrentView()
-        {
-            return ((FrameworkElement)this.app.RootVisual).LogicalChildren.FirstOrDefault();
-        }
-
         private FrameworkElement Find(string name)
         {
-            return Descendants(this.CurrentView()).FirstOrDefault(e => e.Name == name);
+            return Descendants(this.View).FirstOrDefault(e => e.Name == name);
         }
 
         private static System.Collections.Generic.IEnumerable<FrameworkElement> Descendants(FrameworkElement element)
