@@ -2,6 +2,7 @@
 // dispatcher on a thread of its own, delivers typed input and prints the screen as text. The
 // program and the tests drive the same Host.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -207,7 +208,7 @@ namespace SilverlightHost
             return Descendants(this.View).FirstOrDefault(e => e.Name == name);
         }
 
-        private static System.Collections.Generic.IEnumerable<FrameworkElement> Descendants(FrameworkElement element)
+        private static IEnumerable<FrameworkElement> Descendants(FrameworkElement element)
         {
             return element.LogicalChildren.SelectMany(child => new FrameworkElement[] { child }.Concat(Descendants(child)));
         }
