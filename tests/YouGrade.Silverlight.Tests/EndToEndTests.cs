@@ -49,8 +49,9 @@ namespace YouGrade.Silverlight.Tests
             Assert.True(this.host.WaitUntil(() => this.fixture.OutputSince(mark).Contains("MessageBox: Login failed!"), 10));
             Assert.StartsWith("LoginView", this.host.Screen());
 
-            // Every login view made so far still answers GetUserCompleted and opens an ExamView
-            // that loads the exam: wait for all of those loads, so that none reaches a later test.
+            // Login views that other tests left without a login still answer GetUserCompleted, each
+            // opening an ExamView that loads the exam: wait for all of those loads, so that none
+            // reaches a later test.
             int loginViews = Regex.Matches(this.fixture.OutputSince(mark), "Login failed!").Count;
             int loads = 0;
             EventHandler<GetExamDefCompletedEventArgs> count = (sender, e) => loads++;
@@ -61,6 +62,18 @@ namespace YouGrade.Silverlight.Tests
             this.host.Invoke(() => ServiceAgent.Instance.Proxy.GetExamDefCompleted -= count);
             Assert.StartsWith("ExamView", this.host.Screen());
             Assert.Contains("text txtUserName: Ana Silva", this.host.Screen());
+
+            // Pages that have handed on answer no more: after End and Close, one wrong login fails once.
+            this.host.Click("btnStart");
+            this.host.Click("btnEnd");
+            Assert.True(this.host.WaitUntil(() => this.host.Screen().StartsWith("ResultView"), 10));
+            this.host.Click("btnClose");
+            mark = this.fixture.OutputLength;
+            this.host.Type("txtLogin", "ana");
+            this.host.Type("txtPassword", "wrong");
+            this.host.Click("btnEnter");
+            Assert.True(this.host.WaitUntil(() => this.fixture.OutputSince(mark).Contains("Login failed!"), 10));
+            Assert.Single(Regex.Matches(this.fixture.OutputSince(mark), "Login failed!"));
         }
 
         [Fact]

@@ -96,8 +96,8 @@ namespace YouGrade.Silverlight.View
             YouGrade.Silverlight.Model.ExamDef exam = examViewModel.CurrentExamDef;
 
             txtUserName.Text = user.Firstname + " " + user.Lastname;
-            // The proxy is shared through ServiceAgent.Instance, so this subscription outlives the
-            // view and every ExamView constructed adds its own handler.
+            // The proxy is shared through ServiceAgent.Instance, so the handler comes off it when
+            // the grade has come and this view hands on to ResultView.
             ServiceAgent.Instance.Proxy.SaveExamTakeCompleted += new EventHandler<SaveExamTakeCompletedEventArgs>(Proxy_SaveExamTakeCompleted);
             examViewModel.TimerStarted += new EventHandler(examViewModel_TimerStarted);
         }
@@ -279,6 +279,7 @@ namespace YouGrade.Silverlight.View
             parameters.Add("User", user);
             parameters.Add("ExamDef", examViewModel.ExamDef);
             parameters.Add("Grade", grade);
+            ServiceAgent.Instance.Proxy.SaveExamTakeCompleted -= new EventHandler<SaveExamTakeCompletedEventArgs>(Proxy_SaveExamTakeCompleted);
             ((UserControlContainer)Application.Current.RootVisual).SwitchToView(typeof(ResultView), parameters);
         }
 

@@ -14,8 +14,7 @@ namespace YouGrade.Silverlight.View
         {
             this.InitializeComponent();
             
-            // The proxy is shared, so this subscription outlives the view. Each LoginView adds its
-            // own handler.
+            // The proxy is shared, so the handler comes off it when this view hands on to ExamView.
             ServiceAgent.Instance.Proxy.GetUserCompleted += new System.EventHandler<GetUserCompletedEventArgs>(Proxy_GetUserCompleted);
 
             LoginViewModel vm = new LoginViewModel();
@@ -57,6 +56,7 @@ namespace YouGrade.Silverlight.View
             {
                 // ExamView expects the logged-in user under the "User" key.
                 parameters.Add("User", e.Result);
+                ServiceAgent.Instance.Proxy.GetUserCompleted -= new System.EventHandler<GetUserCompletedEventArgs>(Proxy_GetUserCompleted);
                 UserControlContainer shellUserControl = (UserControlContainer)App.Current.RootVisual;
                 shellUserControl.SwitchToView(typeof(ExamView), parameters);
             }
