@@ -41,6 +41,11 @@ namespace SilverlightCommands
             d.SetValue(CommandProperty, value);
         }
         #endregion
+        #region ClickHandler
+        // The Click handler that runs the button's Command, kept so that it comes off the button
+        // when Command changes.
+        private static readonly DependencyProperty ClickHandlerProperty = DependencyProperty.RegisterAttached("ClickHandler", typeof(RoutedEventHandler), typeof(ButtonService), null);
+        #endregion
         private static void OnCommandChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
 
@@ -53,13 +58,18 @@ namespace SilverlightCommands
                 var button = d as Button;
                 var command = e.NewValue as ICommand;
 
-                // Each change of Command adds another Click handler. Earlier handlers stay
-                // attached.
-                button.Click += (sender, arg) =>
-                {
-                    // CanExecute is not consulted before this call.
-                    command.Execute(parameter);
-                };
+                // Each change of Command takes the earlier Click handler off, so a click runs only
+                // the command set now; a null Command leaves the button with none.
+                button.Click -= (RoutedEventHandler)button.GetValue(ClickHandlerProperty);
+                RoutedEventHandler handler = null;
+                if (command != null)
+                    handler = (sender, arg) =>
+                    {
+                        // CanExecute is not consulted before this call.
+                        command.Execute(parameter);
+                    };
+                button.Click += handler;
+                button.SetValue(ClickHandlerProperty, handler);
             }
         }
     }

@@ -24,6 +24,12 @@ namespace YouGrade.Silverlight.Tests
             ButtonService.SetCommand(button, new RelayCommand(parameter => received = parameter));
             button.PerformClick();
             Assert.Equal("next", received);
+
+            // A cleared Command leaves the click with nothing to run.
+            received = null;
+            ButtonService.SetCommand(button, null);
+            button.PerformClick();
+            Assert.Null(received);
         }
 
         [Fact]
