@@ -185,6 +185,9 @@ namespace YouGrade.Silverlight.ViewModel
 
         private void Proxy_GetExamDefCompleted(object sender, YouGrade.Silverlight.YouGradeServiceRef.GetExamDefCompletedEventArgs e)
         {
+            // The proxy is shared, so the handler comes off it once this view model has its exam.
+            ServiceAgent.Instance.Proxy.GetExamDefCompleted -= new EventHandler<YouGrade.Silverlight.YouGradeServiceRef.GetExamDefCompletedEventArgs>(Proxy_GetExamDefCompleted);
+
             // The lists are cleared before refilling, so a repeated completion replaces the exam
             // instead of appending a second copy.
             questions.Clear();
@@ -286,7 +289,10 @@ namespace YouGrade.Silverlight.ViewModel
             this.endCanExecute = false;
             this.previousCanExecute = false;
             this.nextCanExecute = false;
-            OnPropertyChanged("EndExecuted");
+            OnPropertyChanged("StartCanExecute");
+            OnPropertyChanged("EndCanExecute");
+            OnPropertyChanged("PreviousCanExecute");
+            OnPropertyChanged("NextCanExecute");
         }
 
         public bool PreviousCanExecute
