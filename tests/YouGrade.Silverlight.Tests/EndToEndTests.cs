@@ -101,8 +101,10 @@ namespace YouGrade.Silverlight.Tests
         public void StartShowsTheFirstQuestionAndRunsTheClock()
         {
             this.OpenExam();
+            int mark = this.fixture.OutputLength;
             this.host.Click("btnStart");
             string screen = this.host.Screen();
+            Assert.DoesNotContain("MessageBox", this.fixture.OutputSince(mark));
             Assert.Contains("text: What is 2 + 2?", screen);
             Assert.Contains("http://www.youtube.com/v/Zi5ysIY3wqk", screen);
             Assert.Contains("item lstAlternatives 1: [ ] a. 3\nitem lstAlternatives 2: [ ] b. 4\nitem lstAlternatives 3: [ ] c. 5", screen.Replace("\r", ""));

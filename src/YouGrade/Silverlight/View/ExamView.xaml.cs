@@ -116,12 +116,13 @@ namespace YouGrade.Silverlight.View
         /// </summary>
         void htmlHost_DocumentReady(object sender, EventArgs e)
         {
-            MessageBox.Show("htmlHost_DocumentReady!");
+            System.Diagnostics.Debug.WriteLine("htmlHost_DocumentReady!");
 
             if (htmlHost.SourceHtml != null)
             {
                 if (!lastSourceHtml.Equals(htmlHost.SourceHtml))
                 {
+                    lastSourceHtml = htmlHost.SourceHtml;
                     htmlHost.SourceUri = new Uri("about:blank") ;
                     htmlHost.SourceUri = null;
                     htmlHost.SourceHtml = htmlHost.SourceHtml;
