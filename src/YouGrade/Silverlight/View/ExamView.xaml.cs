@@ -132,11 +132,13 @@ namespace YouGrade.Silverlight.View
 
         private void Previous_Click(object sender, RoutedEventArgs e)
         {
-            // Wraps to 0 past the end so clicks cycle through youtubeUrlList; with an empty list
-            // the index stays 0 and the lookup below throws ArgumentOutOfRangeException.
-            youtubeUrlIndex++;
-            if (youtubeUrlIndex >= youtubeUrlList.Count)
-                youtubeUrlIndex = 0;
+            // Steps back, wrapping to the last entry before the first, so clicks cycle through
+            // youtubeUrlList; an empty list has no video to show.
+            if (youtubeUrlList.Count == 0)
+                return;
+            youtubeUrlIndex--;
+            if (youtubeUrlIndex < 0)
+                youtubeUrlIndex = youtubeUrlList.Count - 1;
 
             string address = youtubeUrlList[youtubeUrlIndex];
 
@@ -168,10 +170,12 @@ namespace YouGrade.Silverlight.View
             
         }
         /// <summary>
-        /// Same wrap-around and markup as Previous_Click.
+        /// Steps forward, wrapping to 0 past the end; same markup as Previous_Click.
         /// </summary>
         private void youtube_Click(object sender, RoutedEventArgs e)
         {
+            if (youtubeUrlList.Count == 0)
+                return;
             youtubeUrlIndex++;
             if (youtubeUrlIndex >= youtubeUrlList.Count)
                 youtubeUrlIndex = 0;
@@ -193,11 +197,12 @@ namespace YouGrade.Silverlight.View
             htmlHost.SourceHtml = sb.ToString();
         }
         /// <summary>
-        /// Same wrap-around and markup as Previous_Click.
+        /// Steps forward, wrapping to 0 past the end; same markup as Previous_Click.
         /// </summary>
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-
+            if (youtubeUrlList.Count == 0)
+                return;
             youtubeUrlIndex++;
             if (youtubeUrlIndex >= youtubeUrlList.Count)
                 youtubeUrlIndex = 0;
