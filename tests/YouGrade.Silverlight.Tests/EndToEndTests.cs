@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows;
@@ -161,6 +162,14 @@ namespace YouGrade.Silverlight.Tests
             string time = this.host.Invoke(() => viewModel.Time);
             Thread.Sleep(1200);
             Assert.Equal(time, this.host.Invoke(() => viewModel.Time));
+
+            // When the time is over, the take is sent and the grade shown as End does.
+            viewModel = this.OpenExam();
+            this.host.Invoke(() => typeof(ExamViewModel).GetField("remainingTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(viewModel, TimeSpan.FromSeconds(1)));
+            mark = this.fixture.OutputLength;
+            this.host.Click("btnStart");
+            Assert.True(this.host.WaitUntil(() => this.host.Screen().StartsWith("ResultView"), 10));
+            Assert.Contains("SaveExamTake: user 1, exam 1, grade 0", this.fixture.OutputSince(mark));
         }
 
         [Fact]

@@ -100,6 +100,7 @@ namespace YouGrade.Silverlight.View
             // the grade has come and this view hands on to ResultView.
             ServiceAgent.Instance.Proxy.SaveExamTakeCompleted += new EventHandler<SaveExamTakeCompletedEventArgs>(Proxy_SaveExamTakeCompleted);
             examViewModel.TimerStarted += new EventHandler(examViewModel_TimerStarted);
+            examViewModel.TimeOver += new EventHandler(examViewModel_TimeOver);
         }
 
         private void ExamView_Loaded(object sender, RoutedEventArgs e)
@@ -287,6 +288,14 @@ namespace YouGrade.Silverlight.View
             parameters.Add("Grade", grade);
             ServiceAgent.Instance.Proxy.SaveExamTakeCompleted -= new EventHandler<SaveExamTakeCompletedEventArgs>(Proxy_SaveExamTakeCompleted);
             ((UserControlContainer)Application.Current.RootVisual).SwitchToView(typeof(ResultView), parameters);
+        }
+
+        /// <summary>
+        /// When the time is over the take is sent as a click on End sends it.
+        /// </summary>
+        void examViewModel_TimeOver(object sender, EventArgs e)
+        {
+            btnEnd_Click(btnEnd, null);
         }
 
         /// <summary>

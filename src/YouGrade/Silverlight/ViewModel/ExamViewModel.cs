@@ -22,6 +22,7 @@ namespace YouGrade.Silverlight.ViewModel
         private DateTime startDateTime;
         private TimeSpan remainingTime;
         public event EventHandler TimerStarted;
+        public event EventHandler TimeOver;
 
         private YouGrade.Silverlight.Model.ExamDef currentExamDef = new YouGrade.Silverlight.Model.ExamDef();
         private YouGrade.Silverlight.Model.ExamTake currentExamTake = new YouGrade.Silverlight.Model.ExamTake();
@@ -73,6 +74,14 @@ namespace YouGrade.Silverlight.ViewModel
             // Time is raised on every tick so the bound clock redraws once per second.
             remainingTime = remainingTime.Subtract(new TimeSpan(0, 0, 1));
             OnPropertyChanged("Time");
+
+            // At zero the exam ends as End does, and TimeOver lets the view hand the take in.
+            if (remainingTime <= TimeSpan.Zero)
+            {
+                End();
+                if (TimeOver != null)
+                    TimeOver(this, new EventArgs());
+            }
         }
 
         //Commands
