@@ -84,8 +84,6 @@ namespace YouGrade.Silverlight.View
             // because they are only assigned by FindName inside InitializeComponent.
             InitializeComponent();
 
-            StringBuilder sb = new StringBuilder();
-
             htmlHost.SourceUri = null;
             htmlHost.DocumentReady += new EventHandler(htmlHost_DocumentReady);
 
@@ -93,7 +91,6 @@ namespace YouGrade.Silverlight.View
             // A missing "User" key throws KeyNotFoundException and a value of another type throws
             // InvalidCastException, so the view cannot be built without a user.
             user = (User)parameters["User"];
-            YouGrade.Silverlight.Model.ExamDef exam = examViewModel.CurrentExamDef;
 
             txtUserName.Text = user.Firstname + " " + user.Lastname;
             // The proxy is shared through ServiceAgent.Instance, so the handler comes off it when
@@ -105,10 +102,8 @@ namespace YouGrade.Silverlight.View
 
         private void ExamView_Loaded(object sender, RoutedEventArgs e)
         {
-            StringBuilder sb = new StringBuilder();
-
             htmlHost.SourceUri = null;
-            ((Timeline)this.animSeconds).Duration = new TimeSpan(0, 0, 0);
+            this.animSeconds.Duration = new TimeSpan(0, 0, 0);
         }
 
         /// <summary>
@@ -253,7 +248,6 @@ namespace YouGrade.Silverlight.View
                 Grade = 0,
                 Status = "abc"
             };
-            ObservableCollection<AnswerTO> examTakeAnswers = new ObservableCollection<AnswerTO>();
             examTakeTO.Answers = new List<AnswerTO>();
             // One AnswerTO per Answer, checked or not, so the service gets the state of every
             // alternative; an Answer whose Alternative is null throws NullReferenceException here.
