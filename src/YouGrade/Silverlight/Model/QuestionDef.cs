@@ -213,12 +213,11 @@ namespace YouGrade.Silverlight.Model
             temp.Explanation = question1.explanation;
 
             List<Alternative> tempAlternatives = new List<Alternative>();
-            foreach (Alternative answer in question1.alternatives)
+            foreach (Alternative alternative in question1.alternatives)
             {
-                Alternative tempAlternative = answer;
                 Alternative newAlternative = new Alternative();
-                newAlternative.Id = tempAlternative.Id;
-                newAlternative.Text = tempAlternative.Text;
+                newAlternative.Id = alternative.Id;
+                newAlternative.Text = alternative.Text;
                 tempAlternatives.Add(newAlternative);
             }
             temp.Alternatives = tempAlternatives;
@@ -226,8 +225,7 @@ namespace YouGrade.Silverlight.Model
             List<string> tempCorrectAnswers = new List<string>();
             foreach (string key in question1.correctAlternatives)
             {
-                string tempKey = key;
-                tempCorrectAnswers.Add(tempKey);
+                tempCorrectAnswers.Add(key);
             }
             temp.CorrectAlternatives = tempCorrectAnswers;
 
@@ -236,12 +234,11 @@ namespace YouGrade.Silverlight.Model
             question1.Explanation = question2.explanation;
 
             tempAlternatives = new List<Alternative>();
-            foreach (Alternative answer in question2.alternatives)
+            foreach (Alternative alternative in question2.alternatives)
             {
-                Alternative tempAlternative = answer;
                 Alternative newAlternative = new Alternative();
-                newAlternative.Id = tempAlternative.Id;
-                newAlternative.Text = tempAlternative.Text;
+                newAlternative.Id = alternative.Id;
+                newAlternative.Text = alternative.Text;
                 tempAlternatives.Add(newAlternative);
             }
             question1.Alternatives = tempAlternatives;
@@ -249,8 +246,7 @@ namespace YouGrade.Silverlight.Model
             tempCorrectAnswers = new List<string>();
             foreach (string key in question2.correctAlternatives)
             {
-                string tempKey = key;
-                tempCorrectAnswers.Add(tempKey);
+                tempCorrectAnswers.Add(key);
             }
             question1.CorrectAlternatives = tempCorrectAnswers;
 
@@ -260,12 +256,11 @@ namespace YouGrade.Silverlight.Model
             question2.Explanation = temp.explanation;
 
             tempAlternatives = new List<Alternative>();
-            foreach (Alternative answer in temp.alternatives)
+            foreach (Alternative alternative in temp.alternatives)
             {
-                Alternative tempAlternative = answer;
                 Alternative newAlternative = new Alternative();
-                newAlternative.Id = tempAlternative.Id;
-                newAlternative.Text = tempAlternative.Text;
+                newAlternative.Id = alternative.Id;
+                newAlternative.Text = alternative.Text;
                 tempAlternatives.Add(newAlternative);
             }
             question2.Alternatives = tempAlternatives;
@@ -273,8 +268,7 @@ namespace YouGrade.Silverlight.Model
             tempCorrectAnswers = new List<string>();
             foreach (string key in temp.correctAlternatives)
             {
-                string tempKey = key;
-                tempCorrectAnswers.Add(tempKey);
+                tempCorrectAnswers.Add(key);
             }
             question2.CorrectAlternatives = tempCorrectAnswers;
         }
