@@ -378,8 +378,8 @@ namespace YouGrade.Silverlight.ViewModel
                 // load order. A question with no alternatives yields an empty list.
                 var query = from q in Questions
                             join a in Answers on q.Id equals a.Alternative.QuestionId
-                            into _a
-                            from a in _a
+                            into questionAnswers
+                            from a in questionAnswers
                             where q.Id == currentQuestion.Id
                             select a;
 
