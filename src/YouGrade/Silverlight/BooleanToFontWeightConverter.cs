@@ -18,7 +18,7 @@ namespace YouGrade.Silverlight
 
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            FontWeight returnVisibility = FontWeights.Normal;
+            FontWeight returnFontWeight = FontWeights.Normal;
             // Parses value.ToString(), so "True" also converts; null or unparsable input is caught
             // and gives Normal.
             try
@@ -26,11 +26,11 @@ namespace YouGrade.Silverlight
                 Boolean boolValue = Boolean.Parse(value.ToString());
                 if (boolValue)
                 {
-                    returnVisibility = FontWeights.Bold;
+                    returnFontWeight = FontWeights.Bold;
                 }
                 else
                 {
-                    returnVisibility = FontWeights.Normal;
+                    returnFontWeight = FontWeights.Normal;
                 }
             }
             catch (Exception)
@@ -38,7 +38,7 @@ namespace YouGrade.Silverlight
                 // Nothing really
             }
 
-            return returnVisibility;
+            return returnFontWeight;
         }
 
         /// <summary>
